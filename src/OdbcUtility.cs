@@ -10,7 +10,7 @@ namespace PostgreSQLODBC
         [DllImport("odbccp32.dll", SetLastError = true, CharSet = CharSet.Unicode)]
         private static extern bool SQLGetInstalledDriversW(Char[] lpszBuf, UInt16 cbufMax, out UInt16 pcbBufOut);
 
-        [DllImport("odbccp32.dll")]
+        [DllImport("odbccp32.dll", CharSet = CharSet.Unicode, EntryPoint = "SQLConfigDataSourceW")]
         private static extern bool SQLConfigDataSource(IntPtr hwndParent, int fRequest, string lpszDriver, string lpszAttributes);
 
         public static string[] GetOdbcDriverNames()
