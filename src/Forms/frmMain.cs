@@ -160,8 +160,8 @@ namespace PostgreSQLODBC.Forms
                 if (localKey != null)
                 {
                     // Existing settings are loaded only from the per-user ODBC.INI key, and only
-                    // when a subkey named exactly DsnName exists.
-                    var exists = localKey.GetSubKeyNames().ToList().Contains(DsnName);
+                    // when a subkey named DsnName exists; like Windows, the name ignores case.
+                    var exists = localKey.GetSubKeyNames().ToList().Contains(DsnName, StringComparer.OrdinalIgnoreCase);
                     if (exists)
                     {
                         RegistryKey dsnEntry = localKey.OpenSubKey(DsnName);
