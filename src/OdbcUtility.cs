@@ -52,9 +52,9 @@ namespace PostgreSQLODBC
             // gets a terminating null.
             string odbcAddString = odbcEntrys.Aggregate("", (str, line) => str + line + "\0");
 
-            // ODBC_CONFIG_DSN updates an existing user DSN; IntPtr.Zero suppresses the driver's
-            // setup dialog. Returns false on failure without further detail.
-            return SQLConfigDataSource(IntPtr.Zero, OdbcRequestModes.ODBC_CONFIG_DSN, odbcDriver, odbcAddString);
+            // ODBC_ADD_DSN adds the user DSN or replaces an existing one; IntPtr.Zero suppresses the
+            // driver's setup dialog. Returns false on failure without further detail.
+            return SQLConfigDataSource(IntPtr.Zero, OdbcRequestModes.ODBC_ADD_DSN, odbcDriver, odbcAddString);
         }
 
         public static void RemoveTemporaryDsn(string odbcDriver, string name)

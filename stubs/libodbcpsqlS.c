@@ -46,6 +46,11 @@ BOOL INSTAPI ConfigDSN(HWND hwndParent, WORD fRequest, LPCSTR lpszDriver, LPCSTR
     {
         return SQLRemoveDSNFromIni(dsn);
     }
+    /* ODBC_CONFIG_DSN changes an existing data source only; ODBC_ADD_DSN adds or replaces one. */
+    if (fRequest == ODBC_CONFIG_DSN && SQLGetPrivateProfileString(dsn, "Driver", "", key, sizeof key, "odbc.ini") <= 0)
+    {
+        return 0;
+    }
     if ((fRequest != ODBC_ADD_DSN && fRequest != ODBC_CONFIG_DSN) || !SQLWriteDSNToIni(dsn, lpszDriver))
     {
         return 0;
