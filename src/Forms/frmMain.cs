@@ -72,7 +72,7 @@ namespace PostgreSQLODBC.Forms
                 else
                 {
                     MessageBox.Show("Die Verbindung konnte nicht erstellt werden.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                    btnCheckConnection.Enabled = false;
+                    btnCreateODBCDataSource.Enabled = false;
                 }
             }
             catch (Exception ex)

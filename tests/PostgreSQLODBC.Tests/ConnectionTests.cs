@@ -79,6 +79,33 @@ namespace PostgreSQLODBC.Tests
         }
 
         [Fact]
+        public void FailedCreateDisablesCreationAndLeavesCheckForRetest()
+        {
+            using (var driver = new FormDriver())
+            {
+                driver.Show();
+                driver.Fill("localhost", "5432", "ipw_database", "ipw", "ipw");
+                driver.Click("btnCheckConnection");
+
+                // unixODBC writes user data sources to the file that ODBCINI names; this one lies
+                // in a folder that does not exist, so writing the data source fails.
+                Environment.SetEnvironmentVariable("ODBCINI", Path.Combine(Path.GetTempPath(), "ipw-fehlt", "odbc.ini"));
+                try
+                {
+                    driver.Click("btnCreateODBCDataSource");
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("ODBCINI", null);
+                }
+
+                Assert.Equal(new[] { "Erfolg", "Fehler" }, driver.Boxes.ConvertAll(b => b.Caption));
+                Assert.False(driver.Control<Button>("btnCreateODBCDataSource").Enabled);
+                Assert.True(driver.Control<Button>("btnCheckConnection").Enabled);
+            }
+        }
+
+        [Fact]
         public void CreateDataSourceFailsForDriverThatIsNotInstalled()
         {
             Assert.False(OdbcUtility.CreateDataSource("Kein Treiber", "ipwNODRIVERipw", "localhost", "ipw_database", "ipw", "ipw", "5432"));
