@@ -77,6 +77,7 @@ namespace PostgreSQLODBC.Forms
             }
             catch (Exception ex)
             {
+                MessageBox.Show("Die Verbindung konnte nicht erstellt werden.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -156,7 +157,7 @@ namespace PostgreSQLODBC.Forms
             try
             {
                 // The key is opened writable although it is only read here.
-                RegistryKey localKey = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\ODBC\ODBC.INI", true);
+                using (RegistryKey localKey = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\ODBC\ODBC.INI", true))
                 if (localKey != null)
                 {
                     // Existing settings are loaded only from the per-user ODBC.INI key, and only
@@ -164,7 +165,7 @@ namespace PostgreSQLODBC.Forms
                     var exists = localKey.GetSubKeyNames().ToList().Contains(DsnName, StringComparer.OrdinalIgnoreCase);
                     if (exists)
                     {
-                        RegistryKey dsnEntry = localKey.OpenSubKey(DsnName);
+                        using (RegistryKey dsnEntry = localKey.OpenSubKey(DsnName))
                         if (dsnEntry != null)
                         {
                             // GetValue returns null for a missing value, so the ToString calls
