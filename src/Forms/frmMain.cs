@@ -113,10 +113,7 @@ namespace PostgreSQLODBC.Forms
                         var ds = new DataSet();
 
                         var queryString = "select * from information_schema.tables";
-                        // This connection string must name the same DSN as TestDsnName; renaming
-                        // the constant without changing this string would make every test connect
-                        // to a DSN that was never written.
-                        using (var conn = new OdbcConnection("dsn=ipwTESTipw"))
+                        using (var conn = new OdbcConnection("dsn=" + TestDsnName))
                         {
                             conn.Open();
                             var adapter = new OdbcDataAdapter(queryString, conn);
