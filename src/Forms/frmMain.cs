@@ -228,9 +228,9 @@ namespace PostgreSQLODBC.Forms
 
         private void btnDocumentation_Click(object sender, EventArgs e)
         {
-            var documentationFolder = new FileInfo(Application.ExecutablePath).DirectoryName;
+            var programFolder = new FileInfo(Application.ExecutablePath).DirectoryName;
 
-            if (!Directory.Exists(documentationFolder))
+            if (!Directory.Exists(programFolder))
             {
                 return;
             }
@@ -238,16 +238,16 @@ namespace PostgreSQLODBC.Forms
             {
                 // The PDF is expected in a "Dokumentation" subfolder beside the executable, for
                 // example <exe folder>\Dokumentation\Dokumentation.pdf.
-                var accessFolder = Path.Combine(documentationFolder, "Dokumentation", "Dokumentation.pdf");
+                var documentationFile = Path.Combine(programFolder, "Dokumentation", "Dokumentation.pdf");
 
-                if (!File.Exists(accessFolder))
+                if (!File.Exists(documentationFile))
                 {
-                    MessageBox.Show($"Das Dokument {accessFolder} wurde auf dem System nicht gefunden.");
+                    MessageBox.Show($"Das Dokument {documentationFile} wurde auf dem System nicht gefunden.");
                     return;
                 }
 
                 // Start the child process.
-                System.Diagnostics.Process.Start(accessFolder);
+                System.Diagnostics.Process.Start(documentationFile);
             }
         }
 
