@@ -18,16 +18,16 @@ namespace PostgreSQLODBC
             string[] driverList = null;
 
             Char[] cBuf = new Char[ushort.MaxValue];
-            UInt16 ok;
+            UInt16 charCount;
 
-            if (SQLGetInstalledDriversW(cBuf, ushort.MaxValue, out ok))
+            if (SQLGetInstalledDriversW(cBuf, ushort.MaxValue, out charCount))
             {
-                // ok counts characters written including the final extra null of the
+                // charCount counts characters written including the final extra null of the
                 // double-null-terminated list; dropping it avoids a trailing empty entry after
-                // Split. If ok is 0, ok - 1 is -1 and the array allocation throws.
-                Char[] stringBuf = new Char[ok - 1];
+                // Split. If charCount is 0, charCount - 1 is -1 and the array allocation throws.
+                Char[] stringBuf = new Char[charCount - 1];
 
-                Array.Copy(cBuf, stringBuf, ok - 1);
+                Array.Copy(cBuf, stringBuf, charCount - 1);
 
                 driverList = new string(stringBuf).Split('\0');
             }
