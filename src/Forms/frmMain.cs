@@ -159,7 +159,7 @@ namespace PostgreSQLODBC.Forms
                 {
                     // Existing settings are loaded only from the per-user ODBC.INI key, and only
                     // when a subkey named DsnName exists; like Windows, the name ignores case.
-                    var exists = localKey.GetSubKeyNames().ToList().Contains(DsnName, StringComparer.OrdinalIgnoreCase);
+                    var exists = localKey.GetSubKeyNames().Contains(DsnName, StringComparer.OrdinalIgnoreCase);
                     if (exists)
                     {
                         using (RegistryKey dsnEntry = localKey.OpenSubKey(DsnName))
